@@ -16,7 +16,8 @@ namespace TreeMap
     public partial class TreeMapControl : UserControl
     {
         public delegate void InvokeQuery(Query q);
-        public static readonly DependencyProperty CompositeListPropertyProperty = DependencyProperty.Register("CompositeListProperty", typeof(List<CompositeEntity>), typeof(TreeMapControl), new PropertyMetadata(null));
+        public static readonly DependencyProperty CompositeListPropertyProperty = DependencyProperty.Register("CompositeListProperty", typeof(List<CompositeEntity>), typeof(TreeMapControl),
+            new PropertyMetadata(null, (d, e) => ((TreeMapControl)d).CompositeListProperty = (List<CompositeEntity>)e.NewValue));
 
         List<CompositeEntity> compositeList;
         List<Shape> shapeList;
