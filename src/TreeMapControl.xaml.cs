@@ -454,13 +454,14 @@ namespace TreeMap
         }
 
         /// <summary>
-        /// Shapes are appended after any children already on the canvas. This throws if process has
+        /// Shapes replace whatever an earlier call put on the canvas. This throws if process has
         /// not built shapeList.
         /// </summary>
         public void show()
         {
             this.treeMapGrid.HorizontalAlignment = HorizontalAlignment.Left;
             this.treeMapGrid.VerticalAlignment = VerticalAlignment.Top;
+            this.treeMapGrid.Children.Clear();
 
             foreach (Shape shape in shapeList)
             {
