@@ -47,13 +47,13 @@ namespace TreeMap
         {
             set
             {
-                // the default threshold will be go here
+                // the default thresholds go here
                 Thresholds th = new Thresholds();
-                th.Threshold1 = 20;
-                th.Threshold2 = 40;
-                th.Threshold3 = 60;
-                th.Threshold4 = 80;
-                th.Threshold5 = 100;
+                th.Threshold1 = Constants.THRESHOLD_ALL_1_VALUE;
+                th.Threshold2 = Constants.THRESHOLD_ALL_2_VALUE;
+                th.Threshold3 = Constants.THRESHOLD_ALL_3_VALUE;
+                th.Threshold4 = Constants.THRESHOLD_ALL_4_VALUE;
+                th.Threshold5 = Constants.THRESHOLD_ALL_5_VALUE;
                 // Must run before show, which draws the shapeList built here.
                 setCompositeList(value,th);
                 show();
