@@ -112,7 +112,7 @@ namespace TreeMap
                     // up; the tile then gets zero size.
                     if (totalCount > 0 && actHeight > 0)
                     {
-                        Double area = ((Double)entity.TotalPropertyThreeCount / (Double)totalCount) * (this.Width * this.Height);
+                        Double area = ((Double)entity.TotalPropertyThreeCount / totalCount) * (this.Width * this.Height);
                         entity.Width = area / actHeight;
                     }
                     else
@@ -134,7 +134,7 @@ namespace TreeMap
                         // Example: a 200x100 control with a total of 1000. A count of 500 gives
                         // area 10000 and height 10000/200 = 50. Next, 300 gives 6000/50 = 120 wide
                         // at y 50, and 200 fills the last 80x50.
-                        Double area = ((Double)entity.TotalPropertyThreeCount / (Double)totalCount) * (this.Width * this.Height);
+                        Double area = ((Double)entity.TotalPropertyThreeCount / totalCount) * (this.Width * this.Height);
                         entity.Height = area / actWidth;
 
                     }
@@ -166,8 +166,7 @@ namespace TreeMap
                 rectShape.Margin = new Thickness(entity.X, entity.Y, 0, 0);
                 // Containers get only a border and no handlers, so only leaf tiles react to the
                 // pointer.
-                SolidColorBrush brush1 = (SolidColorBrush)new BrushConverter().ConvertFrom(Constants.BRUSH5);
-                rectShape.Stroke = brush1;
+                rectShape.Stroke = (SolidColorBrush)new BrushConverter().ConvertFrom(Constants.BRUSH5);
                 rectShape.StrokeThickness = 1;
                 shapeList.Add(rectShape);
 
@@ -313,7 +312,7 @@ namespace TreeMap
                     if (entity.TotalPropertyThreeCount > 0 && actHeight > 0)
                     {
                         // The share is of the container's inner area, not of the whole control.
-                        Double leafArea = ((Double)leaf.PropertyThreeCount / (Double)entity.TotalPropertyThreeCount) * area;
+                        Double leafArea = ((Double)leaf.PropertyThreeCount / entity.TotalPropertyThreeCount) * area;
                         leaf.Width = leafArea / actHeight;
                     }
                     else
@@ -330,7 +329,7 @@ namespace TreeMap
                 {
                     if (entity.TotalPropertyThreeCount > 0 && actWidth > 0)
                     {
-                        Double leafArea = ((Double)leaf.PropertyThreeCount / (Double)entity.TotalPropertyThreeCount) * area;
+                        Double leafArea = ((Double)leaf.PropertyThreeCount / entity.TotalPropertyThreeCount) * area;
                         leaf.Height = leafArea / actWidth;
                     }
                     else
@@ -400,15 +399,11 @@ namespace TreeMap
         public Double getSmellDensity(LeafEntity entity)
         {
             // calculate smell density
-            int prop1 = entity.PropertyOneCount;
-
-            int prop2 = entity.PropertyTwoCount;
-
             if (entity.PropertyThreeCount > 0)
             {
                 // Issues per thousand lines. Example: 3 + 2 issues in 250 lines gives 5 * 1000 /
                 // 250 = 20. With zero lines the result is always 0, whatever the issue counts.
-                return ((Double)(prop1 + prop2) * 1000) / entity.PropertyThreeCount;
+                return ((Double)(entity.PropertyOneCount + entity.PropertyTwoCount) * 1000) / entity.PropertyThreeCount;
             }
             return 0;
 
