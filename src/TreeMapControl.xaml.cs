@@ -349,13 +349,13 @@ namespace TreeMap
         /// <summary>
         /// Sides of 2 or less stay unchanged so the inner area never drops to zero or below.
         /// </summary>
-        private double adjust(double p)
+        private double adjust(double side)
         {
-            if (p - 2 > 0)
+            if (side - 2 > 0)
             {
-                return p - 2;
+                return side - 2;
             }
-            return p;
+            return side;
         }
 
         /// <summary>
